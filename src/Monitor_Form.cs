@@ -24,6 +24,11 @@ namespace Monitor
 		const byte MASK_RIGHT = 0x0F;
 		const int AUTOMATIC_BUFFER_SIZE = 1024;
 		const int MANUAL_BUFFER_SIZE = 128;
+		/// <summary>
+		/// A Read returns after this many milliseconds without data, so the receiver loops see a
+		/// stop request.
+		/// </summary>
+		const int READ_TIMEOUT = 100;
 		const string DEFAULT_SETTINGS_FILE = "default.xml";
 		/// <summary>
 		/// This is the assumed width of one character in pixels, about 9.1. A 582-pixel box gives
@@ -88,6 +93,7 @@ namespace Monitor
 				stoppedReceiving = false;
 
 				port = new SerialPort(portName, settings.BaudRate, settings.Parity, settings.DataBits, settings.StopBits);
+				port.ReadTimeout = READ_TIMEOUT;
 				port.Open();
 				Thread receiver = null;
 				// bufferSize is fixed here before the thread starts, and the receiver reads it
@@ -173,6 +179,10 @@ namespace Monitor
 					Thread.Sleep(10);
 
 				port.Close();
+			}
+			catch (ThreadAbortException)
+			{
+				// The abort that ends this thread at shutdown is no error.
 			}
 			catch (Exception e)
 			{
@@ -914,7 +924,6 @@ namespace Monitor
 				{
 					try
 					{
-						recieved = 0;
 						result = 0;
 						// Attempt to read
 						do
@@ -926,6 +935,8 @@ namespace Monitor
 						// Clone is needed because data is refilled on the next pass while
 						// ProcessData may still hold it, so each packet gets its own copy.
 						ProcessData((byte[])data.Clone());
+						// A packet cut by a read timeout is kept and filled on the next pass.
+						recieved = 0;
 					}
 					catch (TimeoutException)
 					{

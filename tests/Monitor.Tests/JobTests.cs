@@ -32,5 +32,41 @@ namespace Monitor.Tests
 			Assert.Equal("ASCII", Ticked("formatToolStripMenuItem"));
 			Assert.Equal(Color.Red, Settings.InputColor);
 		}
+
+		[Fact]
+		public void OpenCloseAndReopenThePort()
+		{
+			OpenStandIn();
+			var port = Port;
+			Item("closeToolStripMenuItem").PerformClick();
+			Until(() => !port.IsOpen, 1);
+			Until(() => Port == null);
+			Assert.Equal("Re&open " + PortName, Item("reopenLastToolStripMenuItem").Text);
+
+			Item("reopenLastToolStripMenuItem").PerformClick();
+			Assert.True(Port.IsOpen);
+			DeviceSends(1, 2);
+			Until(() => Window.Text == "01 02 ");
+			DeviceSends(3);
+			Until(() => Window.Text == "01 02 03 ");
+		}
+
+		[Fact]
+		public void ManualBufferHandsOnPacketsOfExactlyItsSize()
+		{
+			Click("manualToolStripMenuItem", "16");
+			Assert.Equal("16", Ticked("manualToolStripMenuItem"));
+			Assert.False(Item("automaticToolStripMenuItem").Checked);
+			Click("formatToolStripMenuItem", "ASCII");
+			OpenStandIn();
+			DeviceSends(Ascii("0123456789"));
+			// A pause past the read timeout does not lose the part that came.
+			Pump(300);
+			Assert.Equal("", Window.Text);
+			DeviceSends(Ascii("ABCDEFGHIJ"));
+			Until(() => Window.Text == "0123456789ABCDEF");
+			Pump(300);
+			Assert.Equal("0123456789ABCDEF", Window.Text);
+		}
 	}
 }
