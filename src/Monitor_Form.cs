@@ -1142,6 +1142,8 @@ namespace Monitor
 				case Keys.Enter:
 					// Enter sends whatever is in the box, the same as pressing Send.
 					send_button_Click(null, null);
+					// The Enter that sent is not typed into the emptied box.
+					e.SuppressKeyPress = true;
 					break;
 			}
 		}

@@ -68,5 +68,24 @@ namespace Monitor.Tests
 			Pump(300);
 			Assert.Equal("0123456789ABCDEF", Window.Text);
 		}
+
+		[Fact]
+		public void EnterSendsEachMessageExactlyAsTyped()
+		{
+			OpenStandIn();
+			Click("formatToolStripMenuItem", "ASCII");
+			Type("hi\r");
+			Assert.Equal("", Box.Text);
+			Type("there\r");
+			Assert.Equal("", Box.Text);
+			Assert.Equal(Ascii("hithere"), DeviceReceives(7));
+
+			Click("formatToolStripMenuItem", "Hex");
+			Type("hello\r");
+			Type("4a4B zz\r");
+			Assert.Equal(new byte[] { 0x4a, 0x4b }, DeviceReceives(2));
+			Assert.Equal("", Box.Text);
+			Assert.Equal(0, DeviceWaiting());
+		}
 	}
 }
