@@ -84,6 +84,9 @@ namespace Monitor
 				if (port != null)
 				{
 					ClosePort();
+					// The last receiver and its close end before the flags are reset below.
+					while (port != null)
+						Application.DoEvents();
 				}
 
 				output_textBox.Text = "";
@@ -470,7 +473,9 @@ namespace Monitor
 		}
 		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ClosePort();
+			// With no port open, ClosePort would blank LastPort before it is saved.
+			if (port != null)
+				ClosePort();
 			Close();
 		}
 		private void closeToolStripMenuItem_Click(object sender, EventArgs e)

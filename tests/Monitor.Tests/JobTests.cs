@@ -34,9 +34,25 @@ namespace Monitor.Tests
 		}
 
 		[Fact]
+		public void PortListIsSortedAndRefreshKeepsTheOpenPortTicked()
+		{
+			string[] names = Item("openToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+			Assert.Contains(PortName, names);
+			Assert.Equal(names.OrderBy(n => n), names);
+
+			OpenStandIn();
+			Item("refreshPortListToolStripMenuItem").PerformClick();
+			Assert.Equal(PortName, Ticked("openToolStripMenuItem"));
+		}
+
+		[Fact]
 		public void OpenCloseAndReopenThePort()
 		{
 			OpenStandIn();
+			var first = Port;
+			// Opening a port from the list while one is open closes that one first.
+			OpenStandIn();
+			Assert.False(first.IsOpen);
 			var port = Port;
 			Item("closeToolStripMenuItem").PerformClick();
 			Until(() => !port.IsOpen, 1);
@@ -49,6 +65,168 @@ namespace Monitor.Tests
 			Until(() => Window.Text == "01 02 ");
 			DeviceSends(3);
 			Until(() => Window.Text == "01 02 03 ");
+		}
+
+		[Fact]
+		public void ReceivedBytesShowInTheFormatAndInputColour()
+		{
+			OpenStandIn();
+			DeviceSends(0x01, 0xab);
+			Until(() => Window.Text == "01 ab ");
+			Window.Select(0, 2);
+			Assert.Equal(Settings.InputColor.ToArgb(), Window.SelectionColor.ToArgb());
+		}
+
+		[Fact]
+		public void SendEncodesTheBoxByTheFormatAndEchoesIt()
+		{
+			OpenStandIn();
+			Click("formatToolStripMenuItem", "ASCII");
+			Box.Text = "hi";
+			Get<Button>("send_button").PerformClick();
+			Assert.Equal(Ascii("hi"), DeviceReceives(2));
+			Assert.Equal("", Box.Text);
+			Until(() => Window.Text == "hi");
+
+			Click("formatToolStripMenuItem", "UTF8");
+			Box.Text = "\u00e9";
+			Get<Button>("send_button").PerformClick();
+			Assert.Equal(new byte[] { 0xc3, 0xa9 }, DeviceReceives(2));
+		}
+
+		[Fact]
+		public void EnterSendsEachMessageExactlyAsTyped()
+		{
+			OpenStandIn();
+			Click("formatToolStripMenuItem", "ASCII");
+			Type("hi\r");
+			Assert.Equal("", Box.Text);
+			Type("there\r");
+			Assert.Equal("", Box.Text);
+			Assert.Equal(Ascii("hithere"), DeviceReceives(7));
+
+			Click("formatToolStripMenuItem", "Hex");
+			Type("hello\r");
+			Type("4a4B zz\r");
+			Assert.Equal(new byte[] { 0x4a, 0x4b }, DeviceReceives(2));
+			Assert.Equal("", Box.Text);
+			Assert.Equal(0, DeviceWaiting());
+		}
+
+		[Fact]
+		public void ConnectionSettingsTickOneEachAndSetTheNextOpen()
+		{
+			Click("baudrateToolStripMenuItem", "9600");
+			Click("dataBitsToolStripMenuItem", "7");
+			Click("parityToolStripMenuItem", "Even");
+			Click("stopBitsToolStripMenuItem", "Two");
+			Assert.Equal("9600", Ticked("baudrateToolStripMenuItem"));
+			Assert.Equal("7", Ticked("dataBitsToolStripMenuItem"));
+			Assert.Equal("Even", Ticked("parityToolStripMenuItem"));
+			Assert.Equal("Two", Ticked("stopBitsToolStripMenuItem"));
+
+			OpenStandIn();
+			Assert.Equal(9600, Port.BaudRate);
+			Assert.Equal(7, Port.DataBits);
+			Assert.Equal(System.IO.Ports.Parity.Even, Port.Parity);
+			Assert.Equal(System.IO.Ports.StopBits.Two, Port.StopBits);
+		}
+
+		[Fact]
+		public void FormatMenuTicksOneAndShowsInIt()
+		{
+			OpenStandIn();
+			Click("formatToolStripMenuItem", "ASCII");
+			Assert.Equal("ASCII", Ticked("formatToolStripMenuItem"));
+			DeviceSends(Ascii("AB"));
+			Until(() => Window.Text == "AB");
+
+			Click("formatToolStripMenuItem", "UTF8");
+			Assert.Equal("UTF8", Ticked("formatToolStripMenuItem"));
+			DeviceSends(0xc3, 0xa9);
+			Until(() => Window.Text == "AB\u00e9");
+		}
+
+		[Fact]
+		public void WindowHistoryClearsPastItsLinesAndExports()
+		{
+			Click("windowHistoryLinesToolStripMenuItem", "25");
+			Assert.Equal("25", Ticked("windowHistoryLinesToolStripMenuItem"));
+			Click("formatToolStripMenuItem", "ASCII");
+			OpenStandIn();
+			DeviceSends(Ascii(string.Concat(Enumerable.Repeat("line\n", 25))));
+			Until(() => Window.Lines.Length == 26);
+			DeviceSends(Ascii("next"));
+			Until(() => Window.Text == "next");
+
+			string file = Path.GetTempFileName();
+			// This is what Export Window History does with the file that its dialog names.
+			Window.SaveFile(file, RichTextBoxStreamType.PlainText);
+			Assert.Equal("next", File.ReadAllText(file).TrimEnd());
+			File.Delete(file);
+
+			Item("clearBufferToolStripMenuItem").PerformClick();
+			Assert.Equal("", Window.Text);
+		}
+
+		[Fact]
+		public void BinaryHistoryRecordsCountsAndClears()
+		{
+			Item("recordBinaryHistoryToolStripMenuItem").PerformClick();
+			Assert.True(Item("historyLengthToolStripMenuItem").Visible);
+			Click("manualToolStripMenuItem", "1");
+			OpenStandIn();
+			DeviceSends(new byte[100]);
+			Until(() => Item("historyLengthToolStripMenuItem").Text == "History Length: 100");
+
+			Item("windowToolStripMenuItem").ShowDropDown();
+			Assert.True(Item("exportBinaryHistoryToolStripMenuItem").Enabled);
+			Item("windowToolStripMenuItem").HideDropDown();
+			Item("clearBinaryHistoryToolStripMenuItem").PerformClick();
+			Item("windowToolStripMenuItem").ShowDropDown();
+			Assert.False(Item("exportBinaryHistoryToolStripMenuItem").Enabled);
+			Assert.False(Item("clearBinaryHistoryToolStripMenuItem").Enabled);
+			Item("windowToolStripMenuItem").HideDropDown();
+		}
+
+		[Fact]
+		public void ColoursTakeWhatTheDialogsSet()
+		{
+			// These are what the three colour dialogs set.
+			Settings.InputColor = Color.Red;
+			Settings.OutputColor = Color.Green;
+			Settings.BackgroundColor = Color.Navy;
+			Call("ApplySettingsToGUI");
+			Assert.Equal(Color.Navy, Window.BackColor);
+
+			OpenStandIn();
+			DeviceSends(0x01);
+			Until(() => Window.Text == "01 ");
+			Box.Text = "02";
+			Get<Button>("send_button").PerformClick();
+			Until(() => Window.Text == "01 02 ");
+			Window.Select(0, 2);
+			Assert.Equal(Color.Red.ToArgb(), Window.SelectionColor.ToArgb());
+			Window.Select(3, 2);
+			Assert.Equal(Color.Green.ToArgb(), Window.SelectionColor.ToArgb());
+		}
+
+		[Fact]
+		public void DoNotUpdateWindowAppendsNothingAndKeepFocusIsSet()
+		{
+			Item("recordBinaryHistoryToolStripMenuItem").PerformClick();
+			OpenStandIn();
+			DeviceSends(0x01);
+			Until(() => Window.Text == "01 ");
+			Item("doNotUpdateWindowToolStripMenuItem").PerformClick();
+			Assert.Equal("", Window.Text);
+			DeviceSends(0x02);
+			Until(() => Get<System.Collections.ArrayList>("history").Count == 2);
+			Pump(200);
+			Assert.Equal("", Window.Text);
+
+			Item("keepFocusOnWindowToolStripMenuItem").PerformClick();
+			Assert.True(Settings.KeepFocusOnWindow);
 		}
 
 		[Fact]
@@ -70,22 +248,61 @@ namespace Monitor.Tests
 		}
 
 		[Fact]
-		public void EnterSendsEachMessageExactlyAsTyped()
+		public void ConfigurationRoundTripsEverySetting()
+		{
+			Click("baudrateToolStripMenuItem", "9600");
+			Click("dataBitsToolStripMenuItem", "7");
+			Click("parityToolStripMenuItem", "Odd");
+			Click("stopBitsToolStripMenuItem", "OnePointFive");
+			Click("formatToolStripMenuItem", "UTF8");
+			Click("windowHistoryLinesToolStripMenuItem", "Maximum");
+			Click("manualToolStripMenuItem", "64");
+			Item("recordBinaryHistoryToolStripMenuItem").PerformClick();
+			Item("doNotUpdateWindowToolStripMenuItem").PerformClick();
+			Item("keepFocusOnWindowToolStripMenuItem").PerformClick();
+			Settings.LastPort = "/dev/ttyUSB7";
+			Settings.InputColor = Color.FromArgb(10, 20, 30);
+			Settings.OutputColor = Color.Orange;
+			Settings.BackgroundColor = Color.Black;
+			string file = Path.GetTempFileName();
+			Assert.True((bool)Call("SaveSettings", file));
+			Settings saved = Settings;
+
+			form.Dispose();
+			form = Start();
+			Assert.True((bool)Call("LoadSettings", file));
+			File.Delete(file);
+			foreach (var field in typeof(Settings).GetFields())
+				Assert.Equal(field.GetValue(saved), field.GetValue(Settings));
+			Assert.Equal(5000, Settings.WindowHistoryLines);
+			Assert.Equal("Maximum", Ticked("windowHistoryLinesToolStripMenuItem"));
+			Assert.Equal("9600", Ticked("baudrateToolStripMenuItem"));
+			Assert.Equal("7", Ticked("dataBitsToolStripMenuItem"));
+			Assert.Equal("Odd", Ticked("parityToolStripMenuItem"));
+			Assert.Equal("OnePointFive", Ticked("stopBitsToolStripMenuItem"));
+			Assert.Equal("UTF8", Ticked("formatToolStripMenuItem"));
+			Assert.Equal("64", Ticked("manualToolStripMenuItem"));
+			Assert.False(Item("automaticToolStripMenuItem").Checked);
+			Assert.True(Item("recordBinaryHistoryToolStripMenuItem").Checked);
+			Assert.True(Item("doNotUpdateWindowToolStripMenuItem").Checked);
+			Assert.True(Item("keepFocusOnWindowToolStripMenuItem").Checked);
+			Assert.Equal("Re&open /dev/ttyUSB7", Item("reopenLastToolStripMenuItem").Text);
+			Assert.Equal(Color.Black, Window.BackColor);
+		}
+
+		[Fact]
+		public void ExitClosesThePortAndKeepsTheLastPort()
 		{
 			OpenStandIn();
-			Click("formatToolStripMenuItem", "ASCII");
-			Type("hi\r");
-			Assert.Equal("", Box.Text);
-			Type("there\r");
-			Assert.Equal("", Box.Text);
-			Assert.Equal(Ascii("hithere"), DeviceReceives(7));
+			var port = Port;
+			Item("exitToolStripMenuItem").PerformClick();
+			Assert.True(form.IsDisposed);
+			Until(() => !port.IsOpen, 1);
+			Assert.Contains("<LastPort>" + PortName + "</LastPort>", File.ReadAllText(DefaultFile));
 
-			Click("formatToolStripMenuItem", "Hex");
-			Type("hello\r");
-			Type("4a4B zz\r");
-			Assert.Equal(new byte[] { 0x4a, 0x4b }, DeviceReceives(2));
-			Assert.Equal("", Box.Text);
-			Assert.Equal(0, DeviceWaiting());
+			form = Start();
+			Item("exitToolStripMenuItem").PerformClick();
+			Assert.Contains("<LastPort>" + PortName + "</LastPort>", File.ReadAllText(DefaultFile));
 		}
 	}
 }
