@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -127,6 +128,20 @@ namespace Monitor.Tests
 			}
 			Click("openToolStripMenuItem", PortName);
 			Assert.True(Port.IsOpen);
+		}
+
+		protected static byte[] Ascii(string text)
+		{
+			return Encoding.ASCII.GetBytes(text);
+		}
+
+		/// <summary>
+		/// This puts the text in the send box and presses Send.
+		/// </summary>
+		protected void Send(string text)
+		{
+			Box.Text = text;
+			Get<Button>("send_button").PerformClick();
 		}
 
 		protected void DeviceSends(params byte[] data)

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,11 +12,6 @@ namespace Monitor.Tests
 	/// </summary>
 	public class JobTests : FormTest
 	{
-		static byte[] Ascii(string text)
-		{
-			return Encoding.ASCII.GetBytes(text);
-		}
-
 		[Fact]
 		public void StartLoadsTheSettingsSavedOnClosing()
 		{
@@ -82,15 +76,13 @@ namespace Monitor.Tests
 		{
 			OpenStandIn();
 			Click("formatToolStripMenuItem", "ASCII");
-			Box.Text = "hi";
-			Get<Button>("send_button").PerformClick();
+			Send("hi");
 			Assert.Equal(Ascii("hi"), DeviceReceives(2));
 			Assert.Equal("", Box.Text);
 			Until(() => Window.Text == "hi");
 
 			Click("formatToolStripMenuItem", "UTF8");
-			Box.Text = "\u00e9";
-			Get<Button>("send_button").PerformClick();
+			Send("\u00e9");
 			Assert.Equal(new byte[] { 0xc3, 0xa9 }, DeviceReceives(2));
 		}
 
@@ -202,8 +194,7 @@ namespace Monitor.Tests
 			OpenStandIn();
 			DeviceSends(0x01);
 			Until(() => Window.Text == "01 ");
-			Box.Text = "02";
-			Get<Button>("send_button").PerformClick();
+			Send("02");
 			Until(() => Window.Text == "01 02 ");
 			Window.Select(0, 2);
 			Assert.Equal(Color.Red.ToArgb(), Window.SelectionColor.ToArgb());

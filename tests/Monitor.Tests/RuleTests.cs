@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,12 +10,6 @@ namespace Monitor.Tests
 	/// </summary>
 	public class RuleTests : FormTest
 	{
-		void Send(string text)
-		{
-			Box.Text = text;
-			Get<Button>("send_button").PerformClick();
-		}
-
 		[Fact]
 		public void HexSendTakesPairsAcrossSpacesAndDropsWhatIsNotHex()
 		{
@@ -38,12 +31,12 @@ namespace Monitor.Tests
 			Click("formatToolStripMenuItem", "ASCII");
 			int perLine = Get<int>("charactersPerLine");
 			OpenStandIn();
-			DeviceSends(Encoding.ASCII.GetBytes(new string('x', 25 * perLine)));
+			DeviceSends(Ascii(new string('x', 25 * perLine)));
 			Until(() => Window.TextLength == 25 * perLine);
 			// 25 estimated lines do not pass the limit of 25.
 			DeviceSends((byte)'y');
 			Until(() => Window.TextLength == 25 * perLine + 1);
-			DeviceSends(Encoding.ASCII.GetBytes(new string('x', perLine)));
+			DeviceSends(Ascii(new string('x', perLine)));
 			Until(() => Window.TextLength == 26 * perLine + 1);
 			DeviceSends((byte)'z');
 			Until(() => Window.Text == "z");
