@@ -2,7 +2,8 @@
 # Stand-in for a serial device and its wire: socat joins two pseudo-terminals, one end linked at a
 # /dev/ttyUSB<n> name, so that the monitor's port list shows it, the other at $SERIAL_DEVICE, which
 # a test or a person reads and writes as the device. Mono's SerialPort.Open needs modem lines that
-# a pseudo-terminal lacks, so modemlines.c is built here and preloaded into the command.
+# a pseudo-terminal lacks, and line settings it does not keep, so modemlines.c is built here and
+# preloaded into the command.
 # Use: stubs/serial-device.sh COMMAND [ARG...]  (as root, since it writes to /dev)
 # The command gets SERIAL_PORT (the monitor's end) and SERIAL_DEVICE (the device's end).
 set -u

@@ -22,6 +22,7 @@ namespace Monitor.Tests
 		const BindingFlags PRIVATE = BindingFlags.NonPublic | BindingFlags.Instance;
 		protected Monitor_Form form;
 		SerialPort device;
+		System.Windows.Forms.Timer boxCloser;
 
 		public FormTest()
 		{
@@ -36,6 +37,8 @@ namespace Monitor.Tests
 				Item("closeToolStripMenuItem").PerformClick();
 				Until(() => Port == null);
 			}
+			if (boxCloser != null)
+				boxCloser.Dispose();
 			form.Dispose();
 			if (device != null)
 				device.Close();
@@ -128,6 +131,25 @@ namespace Monitor.Tests
 			}
 			Click("openToolStripMenuItem", PortName);
 			Assert.True(Port.IsOpen);
+		}
+
+		/// <summary>
+		/// From here on, a box the form shows is closed at once, so that a failed step fails the
+		/// test instead of waiting for a click.
+		/// </summary>
+		protected void CloseBoxes()
+		{
+			boxCloser = new System.Windows.Forms.Timer();
+			boxCloser.Interval = 100;
+			boxCloser.Tick += delegate
+			{
+				foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+				{
+					if (open != form)
+						open.Close();
+				}
+			};
+			boxCloser.Start();
 		}
 
 		protected static byte[] Ascii(string text)

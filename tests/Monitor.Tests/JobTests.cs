@@ -118,10 +118,18 @@ namespace Monitor.Tests
 			Assert.Equal("Two", Ticked("stopBitsToolStripMenuItem"));
 
 			OpenStandIn();
+			// Reopen keeps the speed, so a serial line must keep 7 data bits and Even parity too.
+			Item("closeToolStripMenuItem").PerformClick();
+			Until(() => Port == null);
+			CloseBoxes();
+			Item("reopenLastToolStripMenuItem").PerformClick();
+			Assert.True(Port != null && Port.IsOpen);
 			Assert.Equal(9600, Port.BaudRate);
 			Assert.Equal(7, Port.DataBits);
 			Assert.Equal(System.IO.Ports.Parity.Even, Port.Parity);
 			Assert.Equal(System.IO.Ports.StopBits.Two, Port.StopBits);
+			DeviceSends(Ascii("A"));
+			Until(() => Window.Text == "41 ");
 		}
 
 		[Fact]
