@@ -1,8 +1,9 @@
 /*
  * Stand-in for a serial port's modem lines and line settings, for the serial device stand-in.
- * A pseudo-terminal has none, so ioctl TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC fail there with ENOTTY,
- * and Mono's SerialPort.Open fails with them. Preloaded, this library answers those four requests
- * from one stored int when the real ioctl refuses them with ENOTTY, and passes every other call on.
+ * A pseudo-terminal has no modem lines, so ioctl TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC fail there
+ * with ENOTTY, and Mono's SerialPort.Open fails with them. Preloaded, this library answers those four
+ * requests from one stored int when the real ioctl refuses them with ENOTTY, and passes every other
+ * call on.
  * A pseudo-terminal keeps no character size or parity either: the kernel sets them back to 8 bits,
  * no parity, and glibc's tcsetattr then fails with EINVAL unless the speed changed in the same call,
  * so a Reopen with Data Bits 7 or a parity failed. tcsetattr is stood in front of too: when the real
