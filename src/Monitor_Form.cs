@@ -54,9 +54,11 @@ namespace Monitor
 		/// </summary>
 		bool stoppedReceiving = false;
 		/// <summary>
-		/// The history holds boxed bytes, received and sent, in the order they were handled.
+		/// The history holds boxed bytes, received and sent, in the order they were handled. The
+		/// receiver thread adds to it while the UI thread adds, copies and clears, so it is
+		/// synchronized.
 		/// </summary>
-		ArrayList history = new ArrayList();
+		ArrayList history = ArrayList.Synchronized(new ArrayList());
 		int charactersPerLine = 0;
 		int characterCount = 0;
 		/// <summary>
@@ -137,6 +139,11 @@ namespace Monitor
 		{
 			try
 			{
+				// Only an open port is closed. A second close while one is under way would start
+				// a close thread that acts on the port opened next, and would blank LastPort.
+				if (currentPort == "")
+					return;
+
 				// This asks the receiver loop to stop. It only notices once its current Read
 				// returns.
 				stopReceiving = true;
@@ -240,10 +247,11 @@ namespace Monitor
 			if (settings.DoNotUpdateWindow)
 				return;
 
-			// This relies on charactersPerLine being above zero; Initialize and SizeChanged set it
-			// from the box width. The second test estimates wrapped lines: 31600 characters at 63
-			// per line is 501, which clears the window when the limit is 500.
-			if (input_richTextBox.Lines.Length > settings.WindowHistoryLines || (characterCount / charactersPerLine) > settings.WindowHistoryLines)
+			// Initialize and SizeChanged set charactersPerLine from the box width, which is zero
+			// while the window is minimized; then only the line count is tested. The second test
+			// estimates wrapped lines: 31600 characters at 63 per line is 501, which clears the
+			// window when the limit is 500.
+			if (input_richTextBox.Lines.Length > settings.WindowHistoryLines || (charactersPerLine > 0 && (characterCount / charactersPerLine) > settings.WindowHistoryLines))
 			{
 				ClearInputWindow();
 			}
@@ -359,9 +367,13 @@ namespace Monitor
 			try
 			{
 				XmlSerializer xmlSerializer = new XmlSerializer(typeof(Settings));
-				writer = new StreamWriter(filename);
-				xmlSerializer.Serialize(writer, settings);
-				writer.Close();
+				// A failed write stays buffered, so each Close would fail again. using closes the
+				// file once, and the Close below then does nothing.
+				using (writer = new StreamWriter(filename))
+				{
+					xmlSerializer.Serialize(writer, settings);
+					writer.Close();
+				}
 				return true;
 			}
 			catch
@@ -459,8 +471,8 @@ namespace Monitor
 			OpenFileDialog dialog = new OpenFileDialog();
 			dialog.Filter = "Settings files (*.xml)|*.xml";
 
-			if (dialog.ShowDialog() == DialogResult.OK)
-				LoadSettings(dialog.FileName);
+			if (dialog.ShowDialog() == DialogResult.OK && !LoadSettings(dialog.FileName))
+				MessageBox.Show("An error occurred when loading the configuration from " + dialog.FileName);
 		}
 		private void saveToolStripMenuItem_Click(object sender, EventArgs e)
 		{
@@ -468,14 +480,12 @@ namespace Monitor
 			dialog.AddExtension = true;
 			dialog.Filter = "Settings files (*.xml)|*.xml";
 
-			if (dialog.ShowDialog() == DialogResult.OK)
-				SaveSettings(dialog.FileName);
+			if (dialog.ShowDialog() == DialogResult.OK && !SaveSettings(dialog.FileName))
+				MessageBox.Show("An error occurred when saving the configuration to " + dialog.FileName);
 		}
 		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// With no port open, ClosePort would blank LastPort before it is saved.
-			if (port != null)
-				ClosePort();
+			ClosePort();
 			Close();
 		}
 		private void closeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -674,15 +684,17 @@ namespace Monitor
 
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
-					FileStream fileStream = new FileStream(dialog.FileName, FileMode.Create);
-					BinaryWriter binaryWriter = new BinaryWriter(fileStream);
+					using (FileStream fileStream = new FileStream(dialog.FileName, FileMode.Create))
+					{
+						BinaryWriter binaryWriter = new BinaryWriter(fileStream);
 
-					// ToArray(typeof(byte)) turns the boxed entries into a plain byte array for
-					// the writer.
-					binaryWriter.Write((byte[])history.ToArray(typeof(byte)));
+						// ToArray(typeof(byte)) turns the boxed entries into a plain byte array for
+						// the writer.
+						binaryWriter.Write((byte[])history.ToArray(typeof(byte)));
 
-					binaryWriter.Close();
-					fileStream.Close();
+						binaryWriter.Close();
+						fileStream.Close();
+					}
 				}
 			}
 			catch (Exception ex)
@@ -762,9 +774,11 @@ namespace Monitor
 				string filename = (string)array[2];
 
 				string text = GetStringFromBytes(data, format);
-				StreamWriter writer = new StreamWriter(filename);
-				writer.Write(text);
-				writer.Close();
+				using (StreamWriter writer = new StreamWriter(filename))
+				{
+					writer.Write(text);
+					writer.Close();
+				}
 			}
 			catch (Exception ex)
 			{

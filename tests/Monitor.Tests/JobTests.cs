@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +60,20 @@ namespace Monitor.Tests
 			Until(() => Window.Text == "01 02 ");
 			DeviceSends(3);
 			Until(() => Window.Text == "01 02 03 ");
+
+			// Reopen soon after Close, at each point of the close, opens the port with no error box.
+			for (int pause = 0; pause < 12; pause++)
+			{
+				Item("closeToolStripMenuItem").PerformClick();
+				Thread.Sleep(pause);
+				Item("reopenLastToolStripMenuItem").PerformClick();
+				Pump(300);
+				Window.Text = "";
+				DeviceSends(4);
+				Until(() => Window.Text == "04 ");
+			}
+			Assert.Single(Application.OpenForms);
+			Assert.Equal("Re&open " + PortName, Item("reopenLastToolStripMenuItem").Text);
 		}
 
 		[Fact]
@@ -69,6 +84,13 @@ namespace Monitor.Tests
 			Until(() => Window.Text == "01 ab ");
 			Window.Select(0, 2);
 			Assert.Equal(Settings.InputColor.ToArgb(), Window.SelectionColor.ToArgb());
+
+			// A minimized window leaves the box no width.
+			Window.Dock = DockStyle.None;
+			Window.Width = 0;
+			form.Width++;
+			DeviceSends(0x02);
+			Until(() => Window.Text == "01 ab 02 ");
 		}
 
 		[Fact]
@@ -187,6 +209,28 @@ namespace Monitor.Tests
 			Assert.False(Item("exportBinaryHistoryToolStripMenuItem").Enabled);
 			Assert.False(Item("clearBinaryHistoryToolStripMenuItem").Enabled);
 			Item("windowToolStripMenuItem").HideDropDown();
+
+			// While bytes arrive, what is sent is recorded too, and each export copies the history whole.
+			Item("doNotUpdateWindowToolStripMenuItem").PerformClick();
+			System.Collections.ArrayList history = Get<System.Collections.ArrayList>("history");
+			Thread device = new Thread(() =>
+			{
+				for (int i = 0; i < 1000; i++)
+				{
+					DeviceSends(new byte[20]);
+					Thread.Sleep(1);
+				}
+			});
+			device.Start();
+			int sent = 0;
+			for (; device.IsAlive && sent < 2000; sent++)
+			{
+				Send("00");
+				history.ToArray(typeof(byte));
+				Application.DoEvents();
+			}
+			Until(() => history.Count >= 20000 + sent);
+			Assert.Equal(new byte[20000 + sent], (byte[])history.ToArray(typeof(byte)));
 		}
 
 		[Fact]
